@@ -1,0 +1,114 @@
+using System;
+using System.IO;
+using System.Linq;
+using TMPro;
+using UnityEngine;
+using Xunit;
+
+// Through the handlers, clicked as the start clicks them, on the panels that the start builds.
+[Collection("Console")]
+public class ListenersTests : ConsoleTest
+{
+    private readonly Listeners listeners = Engine.BuildScene();
+
+    private void Click(params string[] names)
+    {
+        foreach (string name in names)
+        {
+            Engine.Click(listeners, name);
+        }
+    }
+
+    private string[] ActivePanels()
+    {
+        return listeners.transform.Cast<Transform>().Where(panel => panel.gameObject.activeSelf).Select(panel => panel.gameObject.name).ToArray();
+    }
+
+    private static string Text(GameObject panel, string child = "text")
+    {
+        return panel.transform.Find(child).GetComponent<TextMeshProUGUI>().text;
+    }
+
+    [Fact]
+    public void StartAsksForAWindowOfHalfTheMonitor()
+    {
+        Screen.currentResolution = new Resolution { width = 1920, height = 1080, refreshRate = 60 };
+
+        Engine.BuildScene();
+
+        Assert.Equal(960, Screen.width);
+        Assert.Equal(540, Screen.height);
+    }
+
+    [Fact]
+    public void LoadingACsvOpensTheOptions()
+    {
+        ChooseCsv(Header, Spinel, Magnetite);
+
+        Click("loadFile_WelcomePanel");
+
+        Assert.Contains("checkboxPanel", ActivePanels());
+        Assert.True(listeners.welcomePanel.transform.Find("Button").GetComponent<UnityEngine.UI.Button>().enabled);
+    }
+
+    [Fact]
+    public void ACsvWithoutASampleColumnIsInvalid()
+    {
+        ChooseCsv(Header.Replace("sample", "name"), Spinel);
+
+        Click("loadFile_WelcomePanel");
+        Assert.Equal(new[] { "invalidPanel" }, ActivePanels());
+        Assert.StartsWith("Incorret Format.\nNo header have been found", Text(listeners.invalidPanel));
+
+        Click("ok_action_invalidPanel");
+        Assert.Equal(new[] { "welcomePanel" }, ActivePanels());
+    }
+
+    [Fact]
+    public void ACsvLackingOxidesIsIncompleteAndGoesOnOrBack()
+    {
+        string header = Header.Replace(",CuO,CoO", "");
+        ChooseCsv(header, "SP-1,0,0,0,71.6696,0,0,0,0,0,0,0,28.3304,0,0");
+
+        Click("loadFile_WelcomePanel");
+        Assert.Equal(new[] { "incompletePanel" }, ActivePanels());
+        Assert.Contains(" CuO CoO\n", Text(listeners.incompletePanel));
+        Click("ok_action_incompletePanel");
+        Assert.Equal(new[] { "checkboxPanel" }, ActivePanels());
+
+        Click("cancel_action_panelCheckBoxes");
+        ChooseCsv(header, "SP-1,0,0,0,71.6696,0,0,0,0,0,0,0,28.3304,0,0");
+        Click("loadFile_WelcomePanel", "cancel_action_incompletePanel");
+        Assert.Equal(new[] { "welcomePanel" }, ActivePanels());
+    }
+
+    [Fact]
+    public void AMissingFileWarnsAndACancelledDialogChangesNothing()
+    {
+        Type(Path.Combine(folder, "missing.csv"));
+        Click("loadFile_WelcomePanel");
+        Assert.Equal(new[] { "welcomePanel", "warningPanel" }, ActivePanels());
+        Assert.Equal("Error - File not found.", Text(listeners.warningPanel));
+
+        Click("ok_action_invalidPanel");
+        Type("");
+        Click("loadFile_WelcomePanel");
+        Assert.Equal(new[] { "welcomePanel" }, ActivePanels());
+    }
+
+    [Fact]
+    public void OptionsNeedOneTickedAndCancelGoesBack()
+    {
+        ChooseCsv(Header, Spinel, Magnetite);
+        Click("loadFile_WelcomePanel", "ok_action_panelCheckBoxes");
+        Assert.Contains("warningTooglePanel", ActivePanels());
+        Assert.Equal("At least one option must be selected", Text(listeners.warningTooglePanel));
+
+        Click("ok_action_warningtogglePanel");
+        Assert.DoesNotContain("warningTooglePanel", ActivePanels());
+        Assert.Contains("checkboxPanel", ActivePanels());
+
+        Click("cancel_action_panelCheckBoxes");
+        Assert.Equal(new[] { "welcomePanel" }, ActivePanels());
+    }
+}
