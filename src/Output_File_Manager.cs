@@ -43,11 +43,12 @@ public class Output_File_Manager
             good = false;
         }
 
-        // Only '\' is searched for, so a path that uses '/' leaves good false and nothing is
-        // created. For the example above, name_folder is "C:\data".
-        if (name_file != null && name_file.LastIndexOf("\\") != -1)
+        // The last Path.DirectorySeparatorChar ('\' on Windows, '/' elsewhere) ends the folder; a
+        // name without one leaves good false and nothing is created. For the example above,
+        // name_folder is "C:\data".
+        if (name_file != null && name_file.LastIndexOf(Path.DirectorySeparatorChar) != -1)
         {
-            name_folder = name_file.Remove(name_file.LastIndexOf("\\"));
+            name_folder = name_file.Remove(name_file.LastIndexOf(Path.DirectorySeparatorChar));
         }
         else
         {
@@ -93,7 +94,7 @@ public class Output_File_Manager
     {
         string name = fileName + "_OxyEMG_CompilationData.csv";
         
-        string nameToShow = name.Substring(name.LastIndexOf("\\") + 1);
+        string nameToShow = name.Substring(name.LastIndexOf(Path.DirectorySeparatorChar) + 1);
         m_GeneratedFiles += nameToShow + "quecope\n";
         m_namesOfFiles = "- " + nameToShow + "\n";
 
@@ -130,7 +131,7 @@ public class Output_File_Manager
             if (seleccion[0] == true && m_state)
             {
                 name = fileName + "_OxyEMG_Fe2O3.csv";
-                nameToShow = name.Substring(name.LastIndexOf("\\") + 1);
+                nameToShow = name.Substring(name.LastIndexOf(Path.DirectorySeparatorChar) + 1);
                 
                 m_namesOfFiles += "- " + nameToShow + "\n";
 
@@ -161,7 +162,7 @@ public class Output_File_Manager
             {
                 
                 name = fileName + "_OxyEMG_CationProportions.csv";
-                nameToShow = name.Substring(name.LastIndexOf("\\") + 1);
+                nameToShow = name.Substring(name.LastIndexOf(Path.DirectorySeparatorChar) + 1);
                 m_namesOfFiles += "- " + nameToShow + "\n";
 
                 try
@@ -187,7 +188,7 @@ public class Output_File_Manager
             {
                 
                 name = fileName + "_OxyEMG_EndMembers.csv";
-                nameToShow = name.Substring(name.LastIndexOf("\\") + 1);
+                nameToShow = name.Substring(name.LastIndexOf(Path.DirectorySeparatorChar) + 1);
                 m_namesOfFiles += "- " + nameToShow + "\n";
 
                 try
@@ -213,7 +214,7 @@ public class Output_File_Manager
                 
 
                 name = fileName + "_OxyEMG_PrismsEndMembers.csv";
-                nameToShow = name.Substring(name.LastIndexOf("\\") + 1);
+                nameToShow = name.Substring(name.LastIndexOf(Path.DirectorySeparatorChar) + 1);
                 
                 m_namesOfFiles += "- " + nameToShow + "\n";
 
@@ -239,7 +240,7 @@ public class Output_File_Manager
             {
                 
                 name = fileName + "_OxyEMG_DataValidation.csv";
-                nameToShow = name.Substring(name.LastIndexOf("\\") + 1);
+                nameToShow = name.Substring(name.LastIndexOf(Path.DirectorySeparatorChar) + 1);
 
                 m_namesOfFiles += "- " + nameToShow + "\n";
 
@@ -267,7 +268,7 @@ public class Output_File_Manager
             if (seleccion[6] == true && m_state)
             {
                 name = fileName + "_OxyEMG_SumRValues.csv";
-                nameToShow = name.Substring(name.LastIndexOf("\\") + 1);
+                nameToShow = name.Substring(name.LastIndexOf(Path.DirectorySeparatorChar) + 1);
                 m_namesOfFiles += "- " + nameToShow + "\n";
                 m_GeneratedFiles += nameToShow + "\n";
 

@@ -111,4 +111,58 @@ public class ListenersTests : ConsoleTest
         Click("cancel_action_panelCheckBoxes");
         Assert.Equal(new[] { "welcomePanel" }, ActivePanels());
     }
+
+    // Loads the two samples, flips these toggles and clicks OK on the options panel.
+    private void Output(params string[] toggles)
+    {
+        ChooseCsv(Header, Spinel, Magnetite);
+        Click("loadFile_WelcomePanel");
+        Click(toggles);
+        Click("ok_action_panelCheckBoxes");
+    }
+
+    // The one output file beside the input whose name ends in _<ending>.csv.
+    private string Written(string ending)
+    {
+        return Assert.Single(Directory.GetFiles(folder, "spinels_*_" + ending + ".csv"));
+    }
+
+    [Fact]
+    public void OkWritesTheTickedSectionsBesideTheInput()
+    {
+        string[] files = { "CompilationData", "Fe2O3", "CationProportions", "EndMembers", "PrismsEndMembers", "DataValidation", "SumRValues" };
+        Output("toggle_Fe", "toggle_cationPro", "toggle_spinelGroup", "toggle_prisms", "toggle_dataValidation", "toggle_separatedFiles", "toggle_sumR");
+
+        string[] combined = File.ReadAllLines(Written("CompilationData"));
+        Assert.Equal(3, combined.Length);
+        Assert.StartsWith("sample,SiO2,TiO2,", combined[0]);
+        Assert.StartsWith("SP-1,0,0,0,71.67,", combined[1]);
+        Assert.StartsWith("MT-2,", combined[2]);
+        Assert.All(combined, line => Assert.Equal(combined[0].Split(',').Length, line.Split(',').Length));
+        Assert.All(files, ending => Assert.Equal(3, File.ReadAllLines(Written(ending)).Length));
+        Assert.Equal(new[] { "welcomePanel", "finishedPanel" }, ActivePanels());
+        Assert.Equal(folder, Text(listeners.finishedPanel, "ouputFolder"));
+        Assert.Equal(files.Select(ending => "- " + Path.GetFileName(Written(ending))), Text(listeners.finishedPanel, "createdFiles").Split('\n', StringSplitOptions.RemoveEmptyEntries));
+
+        Click("ok_action_completePanel");
+        foreach (string file in Directory.GetFiles(folder, "spinels_*"))
+        {
+            File.Delete(file);
+        }
+        Output("toggle_separatedFiles");
+        Assert.EndsWith("_CompilationData.csv", Assert.Single(Directory.GetFiles(folder, "spinels_*")));
+    }
+
+    [Fact]
+    public void OpenFolderBrowsesTheOutputFolder()
+    {
+        Output("toggle_spinelGroup");
+        printed.GetStringBuilder().Clear();
+        Type("");
+
+        Click("openFolder_CompletePanel");
+
+        Assert.StartsWith("Open File", printed.ToString());
+        Assert.Contains("  " + Path.GetFileName(Written("CompilationData")) + Environment.NewLine, printed.ToString());
+    }
 }
