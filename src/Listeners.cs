@@ -144,7 +144,7 @@ public class Listeners : MonoBehaviour
 
 
 
-		for (int i = 0; i < tog.Length -1 &&  !atLeastOne; i++)
+		for (int i = 0; i < tog.Length &&  !atLeastOne; i++)
 		{
 			atLeastOne = tog[i];
 		}

@@ -110,6 +110,11 @@ public class ListenersTests : ConsoleTest
 
         Click("cancel_action_panelCheckBoxes");
         Assert.Equal(new[] { "welcomePanel" }, ActivePanels());
+
+        // Sum R, the last option, is one too.
+        ChooseCsv(Header, Spinel, Magnetite);
+        Click("loadFile_WelcomePanel", "toggle_sumR", "ok_action_panelCheckBoxes");
+        Assert.Equal(new[] { "welcomePanel", "finishedPanel" }, ActivePanels());
     }
 
     // Loads the two samples, flips these toggles and clicks OK on the options panel.
