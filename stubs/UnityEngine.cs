@@ -39,15 +39,10 @@ namespace UnityEngine
     public class Transform : Component, IEnumerable
     {
         private readonly List<Transform> children = new List<Transform>();
-        private Transform parent;
 
-        public void SetParent(Transform newParent)
+        public void SetParent(Transform parent)
         {
-            if (parent != null)
-                parent.children.Remove(this);
-            parent = newParent;
-            if (parent != null)
-                parent.children.Add(this);
+            parent.children.Add(this);
         }
 
         // Looks among the direct children by name; null when none has it.
