@@ -67,8 +67,8 @@ public class ListenersTests : ConsoleTest
     [Fact]
     public void ACsvLackingOxidesIsIncompleteAndGoesOnOrBack()
     {
-        string header = Header.Replace(",CuO,CoO", "");
-        ChooseCsv(header, "SP-1,0,0,0,71.6696,0,0,0,0,0,0,0,28.3304,0,0");
+        string[] csv = { Header.Replace(",CuO,CoO", ""), "SP-1,0,0,0,71.6696,0,0,0,0,0,0,0,28.3304,0,0" };
+        ChooseCsv(csv);
 
         Click("loadFile_WelcomePanel");
         Assert.Equal(new[] { "incompletePanel" }, ActivePanels());
@@ -77,7 +77,7 @@ public class ListenersTests : ConsoleTest
         Assert.Equal(new[] { "checkboxPanel" }, ActivePanels());
 
         Click("cancel_action_panelCheckBoxes");
-        ChooseCsv(header, "SP-1,0,0,0,71.6696,0,0,0,0,0,0,0,28.3304,0,0");
+        ChooseCsv(csv);
         Click("loadFile_WelcomePanel", "cancel_action_incompletePanel");
         Assert.Equal(new[] { "welcomePanel" }, ActivePanels());
     }
