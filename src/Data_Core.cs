@@ -129,10 +129,10 @@ Description: This Class contains the methods for the mathematical calculations o
             {  cationsPerOxygen.setValue(Name_Database.FE2O3, iD.getValue(Name_Database.FEO)); }
 
             
-        // FeO is zeroed under the same total and no-Fe2O3 test when the Fe2O3 value itself exceeds
-        // 14. In every other case the reduced FeO from above is used.
+        // FeO is zeroed under the same test, when its value has gone to the FE2O3 slot. In every
+        // other case the reduced FeO from above is used.
         if (iD.getTotal() > m_periodicTable.getT() && id.getValue(Name_Database.FE2O3) == 0
-            && iD.getValue(Name_Database.FE2O3) > 14.0)
+            && Xcondizionefe2o3 > 14.0)
             {cationsPerOxygen.setValue(Name_Database.FEO, 0);}
         else
             { cationsPerOxygen.setValue(Name_Database.FEO, iD.getValue(Name_Database.FEO));}
@@ -321,7 +321,7 @@ Description: This Class contains the methods for the mathematical calculations o
         {
             // Splits the analysed FeO by the ferric share of Fe cations. The ferric part is scaled
             // by 1.1113; the ferrous part is not. E.g. FeO 10 with a share of 0.2 gives Fe2O3
-            // 2.2226 and FeO 8. With both slots 0 the share is 0/0 and both results are NaN.
+            // 2.2226 and FeO 8. With both slots 0 the share is 0/0, which setValue stores as 0.
             oxideData = 1.1113 * id.getValue(Name_Database.FEO) * 
                         (cationsBasedOn8.getValue(Name_Database.FE2O3) 
                         / (cationsBasedOn8.getValue(Name_Database.FE2O3) + cationsBasedOn8.getValue(Name_Database.FEO)));

@@ -40,9 +40,9 @@ public class Input_Data
     //set el valor del elemento index. Retorna true si no problems, false mlc.
     public bool setValue(int index, double v)
     {
-        // Compares the culture-formatted text of v, so NaN and infinities become zero before
-        // storing.
-        if(v.ToString().Equals("NaN") || v.ToString().Equals("Infinity") || v.ToString().Equals("Infinito"))
+        // NaN and infinities, such as a 0/0 share, become zero before storing, whatever the
+        // culture calls them.
+        if(double.IsNaN(v) || double.IsInfinity(v))
         {
             v=0;
         }

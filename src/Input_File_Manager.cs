@@ -86,6 +86,7 @@ public class Input_File_Manager
     }
     public bool closeFile()
     {
+        m_file.Close();
         return true;
     }
     //reads the entire file to check if it has the correct format.
@@ -121,6 +122,7 @@ public class Input_File_Manager
                 this.welcomePanel.SetActive(false);
                 invalidPanel.transform.Find("text").GetComponent<TextMeshProUGUI>().text = "Incorret Format.\nNo header have been found in the input file.\n " + data + "\n Please check for spelling errors." ;
                 this.m_state = false; 
+                closeFile();
             }
         }
         return state;
@@ -159,6 +161,7 @@ public class Input_File_Manager
             }
 
         }
+        closeFile();
         Debug.Log("terminamos de recorrer el archivo y tengo " + m_data_samples.Count+"samples guardados."); 
         for (int n = 0; n<m_data_samples.Count;n++)
         {

@@ -157,6 +157,7 @@ public class Listeners : MonoBehaviour
 		Debug.Log("Oyente incomplete cancel");
 		// Clearing m_state makes the abandoned file count as not ready.
 		manager.m_state = false;
+		manager.closeFile();
 		incompletePanel.SetActive(false);
 		welcomePanel.SetActive(true);
 	}

@@ -71,12 +71,13 @@ public class Output_File_Manager
         
     }
     /// <summary>
-    /// Requires that the constructor opened m_file. Separate-file slots that were skipped or failed
-    /// are null and are passed over.
+    /// Requires that the constructor got as far as createFiles. The combined file and the
+    /// separate-file slots that were skipped or failed are null and are passed over.
     /// </summary>
     public void closeFiles()
     {
-        m_file.Close();
+        if (m_file != null)
+            m_file.Close();
         for (int i = 0; i < m_sepFiles.Length; i++)
         {
             if (m_sepFiles[i] != null)
@@ -1041,9 +1042,9 @@ public class Output_File_Manager
 
             string decSep = System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator;
 
-            // Comma decimals become dots. This must run before the ';' to ',' swap, or that swap
-            // would turn the new field commas into dots too.
-            if (cambio && decSep == ",")
+            // Comma decimals become dots, always in a comma-separated file. This must run before
+            // the ';' to ',' swap, or that swap would turn the new field commas into dots too.
+            if ((cambio || !spc) && decSep == ",")
             {
             //pasar a .
             for (int i = 0; i < temporal.Length; i++)

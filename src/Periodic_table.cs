@@ -1,20 +1,20 @@
 using UnityEngine;
 
 /// <summary>
-/// A fixed table of 17 oxides, filled in the order of the Name_Database oxide indices, from SiO2 at
-/// 0 to CoO at 16.
+/// A fixed table of 19 oxides, filled in the order of the Name_Database oxide indices, from SiO2 at
+/// 0 to CoO at 16, then Na2O and K2O.
 /// </summary>
 public class Periodic_Table
 {
     private int m_cant;
     private Oxide[] m_table;
     private int m_X, m_T;
-    public const int SIO2 = 0, TIO2 = 1, AL2O3 = 2, CR2O3 = 3, V2O3 = 4, FE2O3 = 5, FEO = 6, MNO = 7, MGO = 8, CAO = 9,
-                ZNO = 10, NIO = 11, NA2O = 12, K2O = 13, CuO = 14, CoO = 15, GeO2 = 16;
+    public const int SIO2 = 0, TIO2 = 1, AL2O3 = 3, CR2O3 = 4, V2O3 = 5, FE2O3 = 6, FEO = 9, MNO = 10, MGO = 11, CAO = 12,
+                ZNO = 13, NIO = 14, NA2O = 17, K2O = 18, CuO = 15, CoO = 16, GeO2 = 2;
 
     public Periodic_Table()
     {
-        m_cant = 17; //Numero de oxidos principales
+        m_cant = 19; //Numero de oxidos principales
         m_table = new Oxide[m_cant];
 
         // These values are returned unchanged by getX and getT.
@@ -77,12 +77,18 @@ public class Periodic_Table
         Oxide o17 = new Oxide("CoO", "Co", 74.932, 1, 2, 1, 58.933);
         m_table[n++] = o17;
 
+        Oxide o18 = new Oxide("Na2O", "Na", 61.979, 2, 1, 1, 22.99);
+        m_table[n++] = o18;
+
+        Oxide o19 = new Oxide("K2O", "K", 94.196, 2, 1, 1, 39.098);
+        m_table[n++] = o19;
+
     }
 
     public Oxide getOxide(int oxide)
     {
         Debug.Log("en la tabla periodica tengo " + m_table.Length + " y quiere acceder a " + oxide);
-        // There is no bounds check; an index outside 0 to 16 throws IndexOutOfRangeException.
+        // There is no bounds check; an index outside 0 to 18 throws IndexOutOfRangeException.
         return m_table[oxide];
     }
 

@@ -51,6 +51,13 @@ public class CalculationTests
         Output_Data given = Recalculate((Name_Database.FE2O3, 68.97), (Name_Database.FEO, 31.03));
         Assert.Equal(68.97, given.getNormOxides().getValue(Name_Database.FE2O3));
         Assert.Equal(31.03, given.getNormOxides().getValue(Name_Database.FEO));
+
+        // Al 12.73, Fe 0.98 and Mn 10.29 of 25.29 cations: the Fe3+ estimate of 3.27 is more than
+        // the FeO, so all of the iron is ferric, and counted once.
+        Elements galaxite = Recalculate((Name_Database.AL2O3, 44.798), (Name_Database.FEO, 4.856), (Name_Database.MNO, 50.346)).getNorm3C4Ch();
+        Assert.Equal(0.98 / 8, galaxite.getValue(Name_Database.FE3), 3);
+        Assert.Equal(0, galaxite.getValue(Name_Database.FE2));
+        Assert.Equal(3, galaxite.getTotal(), 3);
     }
 
     [Fact]
@@ -73,8 +80,9 @@ public class CalculationTests
     [Fact]
     public void InputDataStoresNaNAndInfinityAsZero()
     {
+        // A culture that writes NaN and infinity in its own words.
         CultureInfo culture = CultureInfo.CurrentCulture;
-        CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
+        CultureInfo.CurrentCulture = new CultureInfo("ru-RU");
         try
         {
             Input_Data input = new Input_Data();
@@ -83,6 +91,13 @@ public class CalculationTests
             Assert.Equal(0, input.getValue(Name_Database.SIO2));
             Assert.Equal(0, input.getValue(Name_Database.TIO2));
             Assert.Equal(0, input.getTotal());
+
+            // No Mn or Co: both of their oxide splits are 0/0.
+            Input_Data oxides = Recalculate((Name_Database.MGO, 28.3304), (Name_Database.AL2O3, 71.6696)).getNormOxides();
+            Assert.Equal(0, oxides.getValue(Name_Database.MN2O3));
+            Assert.Equal(0, oxides.getValue(Name_Database.MNO));
+            Assert.Equal(0, oxides.getValue(Name_Database.CO2O3));
+            Assert.Equal(0, oxides.getValue(Name_Database.COO));
         }
         finally
         {

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using TMPro;
@@ -156,6 +157,34 @@ public class ListenersTests : ConsoleTest
         }
         Output("toggle_separatedFiles");
         Assert.EndsWith("_CompilationData.csv", Assert.Single(Directory.GetFiles(folder, "spinels_*")));
+
+        // The same sections again, in a culture that writes decimal commas, to a comma-separated file.
+        CultureInfo culture = CultureInfo.CurrentCulture;
+        CultureInfo.CurrentCulture = new CultureInfo("es-ES");
+        try
+        {
+            Click("ok_action_completePanel");
+            Output();
+            combined = File.ReadAllLines(Written("CompilationData"));
+            Assert.StartsWith("SP-1,0,0,0,71.67,", combined[1]);
+            Assert.All(combined, line => Assert.Equal(combined[0].Split(',').Length, line.Split(',').Length));
+        }
+        finally
+        {
+            CultureInfo.CurrentCulture = culture;
+        }
+    }
+
+    [Fact]
+    public void AnOutputFileThatCannotBeOpenedWarns()
+    {
+        string combined = Path.Combine(folder, "spinels_OxyEMG_CompilationData.csv");
+        Directory.CreateDirectory(combined);
+
+        Output("toggle_spinelGroup");
+
+        Assert.Contains("warningPanel", ActivePanels());
+        Assert.Contains(combined, Text(listeners.warningPanel));
     }
 
     [Fact]
