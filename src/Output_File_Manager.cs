@@ -320,7 +320,7 @@ public class Output_File_Manager
 
         // The raw input oxides appear only in the combined file, never in a separate one.
         pre = "";
-        for (int i = (int)Name_Database.SIO2; i <= (int)Name_Database.COO; i++)
+        for (int i = Name_Database.SIO2; i <= Name_Database.COO; i++)
         {
             pre += (nd.getNamesOx(i) + ";");
         }
@@ -335,7 +335,7 @@ public class Output_File_Manager
             pre += "Oxides Normalization (wt.%)";
             output[5] += pre;
             pre = "";
-            for (int i = (int)Name_Database.SIO2; i <= (int)Name_Database.COO; i++)
+            for (int i = Name_Database.SIO2; i <= Name_Database.COO; i++)
             {
                 pre += (";" + nd.getNamesOx(i));
             }
@@ -355,7 +355,7 @@ public class Output_File_Manager
             pre += "Cation Proportions (p.f.u.)";
             output[5] += pre;
             pre = "";
-            for (int i = (int)Name_Database.SI; i <= (int)Name_Database.CO2; i++)
+            for (int i = Name_Database.SI; i <= Name_Database.CO2; i++)
             {
                 pre += (";" + nd.getNamesEl(i));
             }
@@ -373,7 +373,7 @@ public class Output_File_Manager
             pre += "Oxyspinel group End-Members";
             output[5] += pre;
             pre = "";
-            for (int i = (int)Name_Database.MGAL2O4; i <= (int)Name_Database.GEFE2O4; i++)
+            for (int i = Name_Database.MGAL2O4; i <= Name_Database.GEFE2O4; i++)
             {
                 pre += (";" + nd.getNamesEM(i));
             }
@@ -450,175 +450,175 @@ public class Output_File_Manager
             output[5] += pre;
             pre = "";
 
-            for (int i = (int)Name_Database.FeAl2O_MgAl2O4; i <= (int)Name_Database.FeMn2O4_MgMn2O4; i++)
+            for (int i = Name_Database.FeAl2O_MgAl2O4; i <= Name_Database.FeMn2O4_MgMn2O4; i++)
             {
                 pre += (";" + nd.getNamesDv(i));
             }
 
             pre += (";");
 
-            for (int i = (int)Name_Database.MnAl2O_FeAl2O4; i <= (int)Name_Database.MnMn2O4_FeMn2O4; i++)
+            for (int i = Name_Database.MnAl2O_FeAl2O4; i <= Name_Database.MnMn2O4_FeMn2O4; i++)
             {
                 pre += (";" + nd.getNamesDv(i));
             }
 
             pre += (";");
 
-            for (int i = (int)Name_Database.MnAl2O_MgAl2O4; i <= (int)Name_Database.MnMn2O4_MgMn2O4; i++)
+            for (int i = Name_Database.MnAl2O_MgAl2O4; i <= Name_Database.MnMn2O4_MgMn2O4; i++)
             {
                 pre += (";" + nd.getNamesDv(i));
             }
 
             pre += (";");
 
-            for (int i = (int)Name_Database.MgCr2O4_MgAl2O4; i <= (int)Name_Database.NiCr2O4_NiAl2O4; i++)
+            for (int i = Name_Database.MgCr2O4_MgAl2O4; i <= Name_Database.NiCr2O4_NiAl2O4; i++)
             {
                 pre += (";" + nd.getNamesDv(i));
             }
 
             pre += (";");
 
-            for (int i = (int)Name_Database.MgFe2O4_MgAl2O4; i <= (int)Name_Database.CuFe2O4_CuAl2O4; i++)
+            for (int i = Name_Database.MgFe2O4_MgAl2O4; i <= Name_Database.CuFe2O4_CuAl2O4; i++)
             {
                 pre += (";" + nd.getNamesDv(i));
             }
 
             pre += (";");
 
-            for (int i = (int)Name_Database.MgFe2O4_MgCr2O4; i <= (int)Name_Database.NiFe2O4_NiCr2O4; i++)
+            for (int i = Name_Database.MgFe2O4_MgCr2O4; i <= Name_Database.NiFe2O4_NiCr2O4; i++)
             {
                 pre += (";" + nd.getNamesDv(i));
             }
 
             pre += (";");
 
-            for (int i = (int)Name_Database.TiMg2O4_MgAl2O4; i <= (int)Name_Database.Fe2TiO4_FeAl2O4; i++)
+            for (int i = Name_Database.TiMg2O4_MgAl2O4; i <= Name_Database.Fe2TiO4_FeAl2O4; i++)
             {
                 pre += (";" + nd.getNamesDv(i));
             }
 
             pre += (";");
 
-            for (int i = (int)Name_Database.Mg2TiO4_MgCr2O4; i <= (int)Name_Database.Fe2TiO4_FeCr2O4; i++)
+            for (int i = Name_Database.Mg2TiO4_MgCr2O4; i <= Name_Database.Fe2TiO4_FeCr2O4; i++)
             {
                 pre += (";" + nd.getNamesDv(i));
             }
 
             pre += (";");
 
-            for (int i = (int)Name_Database.MgV2O4_MgAl2O4; i <= (int)Name_Database.MnV2O4_MnAl2O4; i++)
+            for (int i = Name_Database.MgV2O4_MgAl2O4; i <= Name_Database.MnV2O4_MnAl2O4; i++)
             {
                 pre += (";" + nd.getNamesDv(i));
             }
 
             pre += (";");
 
-            for (int i = (int)Name_Database.MgMn2O4_MgAl2O4; i <= (int)Name_Database.ZnMn2O4_ZnAl2O4; i++)
+            for (int i = Name_Database.MgMn2O4_MgAl2O4; i <= Name_Database.ZnMn2O4_ZnAl2O4; i++)
             {
                 pre += (";" + nd.getNamesDv(i));
             }
 
             pre += (";");
 
-            for (int i = (int)Name_Database.MgMn2O4_MgCr2O4; i <= (int)Name_Database.ZnMn2O4_ZnCr2O4; i++)
+            for (int i = Name_Database.MgMn2O4_MgCr2O4; i <= Name_Database.ZnMn2O4_ZnCr2O4; i++)
             {
                 pre += (";" + nd.getNamesDv(i));
             }
 
             pre += (";");
 
-            for (int i = (int)Name_Database.MgMn2O4_MgFe2O4; i <= (int)Name_Database.ZnMn2O4_ZnFe2O4; i++)
+            for (int i = Name_Database.MgMn2O4_MgFe2O4; i <= Name_Database.ZnMn2O4_ZnFe2O4; i++)
             {
                 pre += (";" + nd.getNamesDv(i));
             }
 
             pre += (";");
 
-            for (int i = (int)Name_Database.MgMn2O4_MgV2O4; i <= (int)Name_Database.MnMn2O4_MnV2O4; i++)
+            for (int i = Name_Database.MgMn2O4_MgV2O4; i <= Name_Database.MnMn2O4_MnV2O4; i++)
             {
                 pre += (";" + nd.getNamesDv(i));
             }
 
             pre += (";");
 
-            for (int i = (int)Name_Database.MgFe2O4_MgV2O4; i <= (int)Name_Database.MnFe2O4_MnV2O4; i++)
+            for (int i = Name_Database.MgFe2O4_MgV2O4; i <= Name_Database.MnFe2O4_MnV2O4; i++)
             {
                 pre += (";" + nd.getNamesDv(i));
             }
 
             pre += (";");
 
-            for (int i = (int)Name_Database.ZnAl2O4_FeAl2O4; i <= (int)Name_Database.ZnCr2O4_FeCr2O4; i++)
+            for (int i = Name_Database.ZnAl2O4_FeAl2O4; i <= Name_Database.ZnCr2O4_FeCr2O4; i++)
             {
                 pre += (";" + nd.getNamesDv(i));
             }
 
             pre += (";");
 
-            for (int i = (int)Name_Database.ZnAl2O4_MgAl2O4; i <= (int)Name_Database.ZnCr2O4_MgCr2O4; i++)
+            for (int i = Name_Database.ZnAl2O4_MgAl2O4; i <= Name_Database.ZnCr2O4_MgCr2O4; i++)
             {
                 pre += (";" + nd.getNamesDv(i));
             }
 
             pre += (";");
 
-            for (int i = (int)Name_Database.ZnAl2O4_MnAl2O4; i <= (int)Name_Database.ZnCr2O4_MnCr2O4; i++)
+            for (int i = Name_Database.ZnAl2O4_MnAl2O4; i <= Name_Database.ZnCr2O4_MnCr2O4; i++)
             {
                 pre += (";" + nd.getNamesDv(i));
             }
 
             pre += (";");
 
-            for (int i = (int)Name_Database.CuAl2O4_FeAl2O4; i <= (int)Name_Database.CuFe2O4_FeFe2O4; i++)
+            for (int i = Name_Database.CuAl2O4_FeAl2O4; i <= Name_Database.CuFe2O4_FeFe2O4; i++)
             {
                 pre += (";" + nd.getNamesDv(i));
             }
 
             pre += (";");
 
-            for (int i = (int)Name_Database.CuAl2O4_MgAl2O4; i <= (int)Name_Database.CuFe2O4_MgFe2O4; i++)
+            for (int i = Name_Database.CuAl2O4_MgAl2O4; i <= Name_Database.CuFe2O4_MgFe2O4; i++)
             {
                 pre += (";" + nd.getNamesDv(i));
             }
 
             pre += (";");
 
-            for (int i = (int)Name_Database.CuAl2O4_MnAl2O4; i <= (int)Name_Database.CuFe2O4_MnFe2O4; i++)
+            for (int i = Name_Database.CuAl2O4_MnAl2O4; i <= Name_Database.CuFe2O4_MnFe2O4; i++)
             {
                 pre += (";" + nd.getNamesDv(i));
             }
 
             pre += (";");
 
-            for (int i = (int)Name_Database.CuAl2O4_ZnAl2O4; i <= (int)Name_Database.CuFe2O4_ZnFe2O4; i++)
+            for (int i = Name_Database.CuAl2O4_ZnAl2O4; i <= Name_Database.CuFe2O4_ZnFe2O4; i++)
             {
                 pre += (";" + nd.getNamesDv(i));
             }
 
             pre += (";");
 
-            for (int i = (int)Name_Database.NiAl2O4_FeAl2O4; i <= (int)Name_Database.NiCr2O4_FeCr2O4; i++)
+            for (int i = Name_Database.NiAl2O4_FeAl2O4; i <= Name_Database.NiCr2O4_FeCr2O4; i++)
             {
                 pre += (";" + nd.getNamesDv(i));
             }
 
             pre += (";");
 
-            for (int i = (int)Name_Database.NiAl2O4_MgAl2O4; i <= (int)Name_Database.NiCr2O4_MgCr2O4; i++)
+            for (int i = Name_Database.NiAl2O4_MgAl2O4; i <= Name_Database.NiCr2O4_MgCr2O4; i++)
             {
                 pre += (";" + nd.getNamesDv(i));
             }
 
             pre += (";");
 
-            for (int i = (int)Name_Database.NiAl2O4_MnAl2O4; i <= (int)Name_Database.NiCr2O4_MnCr2O4; i++)
+            for (int i = Name_Database.NiAl2O4_MnAl2O4; i <= Name_Database.NiCr2O4_MnCr2O4; i++)
             {
                 pre += (";" + nd.getNamesDv(i));
             }
 
             pre += (";");
 
-            for (int i = (int)Name_Database.NiAl2O4_ZnAl2O4; i <= (int)Name_Database.NiCr2O4_ZnCr2O4; i++)
+            for (int i = Name_Database.NiAl2O4_ZnAl2O4; i <= Name_Database.NiCr2O4_ZnCr2O4; i++)
             {
                 pre += (";" + nd.getNamesDv(i));
             }
@@ -658,7 +658,7 @@ public class Output_File_Manager
 
 
         pre = "";
-        for (int i = (int)Name_Database.SIO2; i <= (int)Name_Database.COO; i++) 
+        for (int i = Name_Database.SIO2; i <= Name_Database.COO; i++) 
         {
             Debug.Log("Valor antes de redondear y pasar a string: " + ds.getInputData().getValue(i).ToString());
             // Rounding keeps 3 decimals, so 12.34567 is written as 12.346.
@@ -674,7 +674,7 @@ public class Output_File_Manager
             // title. Only the combined row gets it, because separate headers start straight with
             // the names.
             output[5] += (" ;");
-            for (int i = (int)Name_Database.SIO2; i <= (int)Name_Database.COO; i++)
+            for (int i = Name_Database.SIO2; i <= Name_Database.COO; i++)
             {
                 pre += (";" + System.Math.Round(outd.getNormOxides().getValue(i), 3).ToString());
             }
@@ -696,7 +696,7 @@ public class Output_File_Manager
         if (seleccion[1] == true)
         {
             output[5] += (" ;");
-            for (int i = (int)Name_Database.SI; i <= (int)Name_Database.CO2; i++)
+            for (int i = Name_Database.SI; i <= Name_Database.CO2; i++)
             {
                 pre += (";" + System.Math.Round(outd.getNorm3C4Ch().getValue(i), 3).ToString());
             }
@@ -717,7 +717,7 @@ public class Output_File_Manager
         {
 
             output[5] += (" ;");
-            for (int i = (int)Name_Database.MGAL2O4; i <= (int)Name_Database.GEFE2O4; i++)
+            for (int i = Name_Database.MGAL2O4; i <= Name_Database.GEFE2O4; i++)
             {
                 pre += (";" + System.Math.Round(outd.getNormEndMembers().getValue(i), 3).ToString());
             }
@@ -799,175 +799,175 @@ public class Output_File_Manager
         {
 
             output[5] += (" ;");
-            for (int i = (int)Name_Database.FeAl2O_MgAl2O4; i <= (int)Name_Database.FeMn2O4_MgMn2O4; i++)
+            for (int i = Name_Database.FeAl2O_MgAl2O4; i <= Name_Database.FeMn2O4_MgMn2O4; i++)
             {
                 pre += (";" + System.Math.Round(outd.getDataValidation().getValue(i), 3).ToString());
             }
 
             pre += (";");
 
-            for (int i = (int)Name_Database.MnAl2O_FeAl2O4; i <= (int)Name_Database.MnMn2O4_FeMn2O4; i++)
+            for (int i = Name_Database.MnAl2O_FeAl2O4; i <= Name_Database.MnMn2O4_FeMn2O4; i++)
             {
                 pre += (";" + System.Math.Round(outd.getDataValidation().getValue(i), 3).ToString());
             }
 
             pre += (";");
 
-            for (int i = (int)Name_Database.MnAl2O_MgAl2O4; i <= (int)Name_Database.MnMn2O4_MgMn2O4; i++)
+            for (int i = Name_Database.MnAl2O_MgAl2O4; i <= Name_Database.MnMn2O4_MgMn2O4; i++)
             {
                 pre += (";" + System.Math.Round(outd.getDataValidation().getValue(i), 3).ToString());
             }
 
             pre += (";");
 
-            for (int i = (int)Name_Database.MgCr2O4_MgAl2O4; i <= (int)Name_Database.NiCr2O4_NiAl2O4; i++)
+            for (int i = Name_Database.MgCr2O4_MgAl2O4; i <= Name_Database.NiCr2O4_NiAl2O4; i++)
             {
                 pre += (";" + System.Math.Round(outd.getDataValidation().getValue(i), 3).ToString());
             }
 
             pre += (";");
 
-            for (int i = (int)Name_Database.MgFe2O4_MgAl2O4; i <= (int)Name_Database.CuFe2O4_CuAl2O4; i++)
+            for (int i = Name_Database.MgFe2O4_MgAl2O4; i <= Name_Database.CuFe2O4_CuAl2O4; i++)
             {
                 pre += (";" + System.Math.Round(outd.getDataValidation().getValue(i), 3).ToString());
             }
 
             pre += (";");
 
-            for (int i = (int)Name_Database.MgFe2O4_MgCr2O4; i <= (int)Name_Database.NiFe2O4_NiCr2O4; i++)
+            for (int i = Name_Database.MgFe2O4_MgCr2O4; i <= Name_Database.NiFe2O4_NiCr2O4; i++)
             {
                 pre += (";" + System.Math.Round(outd.getDataValidation().getValue(i), 3).ToString());
             }
 
             pre += (";");
 
-            for (int i = (int)Name_Database.TiMg2O4_MgAl2O4; i <= (int)Name_Database.Fe2TiO4_FeAl2O4; i++)
+            for (int i = Name_Database.TiMg2O4_MgAl2O4; i <= Name_Database.Fe2TiO4_FeAl2O4; i++)
             {
                 pre += (";" + System.Math.Round(outd.getDataValidation().getValue(i), 3).ToString());
             }
 
             pre += (";");
 
-            for (int i = (int)Name_Database.Mg2TiO4_MgCr2O4; i <= (int)Name_Database.Fe2TiO4_FeCr2O4; i++)
+            for (int i = Name_Database.Mg2TiO4_MgCr2O4; i <= Name_Database.Fe2TiO4_FeCr2O4; i++)
             {
                 pre += (";" + System.Math.Round(outd.getDataValidation().getValue(i), 3).ToString());
             }
 
             pre += (";");
 
-            for (int i = (int)Name_Database.MgV2O4_MgAl2O4; i <= (int)Name_Database.MnV2O4_MnAl2O4; i++)
+            for (int i = Name_Database.MgV2O4_MgAl2O4; i <= Name_Database.MnV2O4_MnAl2O4; i++)
             {
                 pre += (";" + System.Math.Round(outd.getDataValidation().getValue(i), 3).ToString());
             }
 
             pre += (";");
 
-            for (int i = (int)Name_Database.MgMn2O4_MgAl2O4; i <= (int)Name_Database.ZnMn2O4_ZnAl2O4; i++)
+            for (int i = Name_Database.MgMn2O4_MgAl2O4; i <= Name_Database.ZnMn2O4_ZnAl2O4; i++)
             {
                 pre += (";" + System.Math.Round(outd.getDataValidation().getValue(i), 3).ToString());
             }
 
             pre += (";");
 
-            for (int i = (int)Name_Database.MgMn2O4_MgCr2O4; i <= (int)Name_Database.ZnMn2O4_ZnCr2O4; i++)
+            for (int i = Name_Database.MgMn2O4_MgCr2O4; i <= Name_Database.ZnMn2O4_ZnCr2O4; i++)
             {
                 pre += (";" + System.Math.Round(outd.getDataValidation().getValue(i), 3).ToString());
             }
 
             pre += (";");
 
-            for (int i = (int)Name_Database.MgMn2O4_MgFe2O4; i <= (int)Name_Database.ZnMn2O4_ZnFe2O4; i++)
+            for (int i = Name_Database.MgMn2O4_MgFe2O4; i <= Name_Database.ZnMn2O4_ZnFe2O4; i++)
             {
                 pre += (";" + System.Math.Round(outd.getDataValidation().getValue(i), 3).ToString());
             }
 
             pre += (";");
 
-            for (int i = (int)Name_Database.MgMn2O4_MgV2O4; i <= (int)Name_Database.MnMn2O4_MnV2O4; i++)
+            for (int i = Name_Database.MgMn2O4_MgV2O4; i <= Name_Database.MnMn2O4_MnV2O4; i++)
             {
                 pre += (";" + System.Math.Round(outd.getDataValidation().getValue(i), 3).ToString());
             }
 
             pre += (";");
 
-            for (int i = (int)Name_Database.MgFe2O4_MgV2O4; i <= (int)Name_Database.MnFe2O4_MnV2O4; i++)
+            for (int i = Name_Database.MgFe2O4_MgV2O4; i <= Name_Database.MnFe2O4_MnV2O4; i++)
             {
                 pre += (";" + System.Math.Round(outd.getDataValidation().getValue(i), 3).ToString());
             }
 
             pre += (";");
 
-            for (int i = (int)Name_Database.ZnAl2O4_FeAl2O4; i <= (int)Name_Database.ZnCr2O4_FeCr2O4; i++)
+            for (int i = Name_Database.ZnAl2O4_FeAl2O4; i <= Name_Database.ZnCr2O4_FeCr2O4; i++)
             {
                 pre += (";" + System.Math.Round(outd.getDataValidation().getValue(i), 3).ToString());
             }
 
             pre += (";");
 
-            for (int i = (int)Name_Database.ZnAl2O4_MgAl2O4; i <= (int)Name_Database.ZnCr2O4_MgCr2O4; i++)
+            for (int i = Name_Database.ZnAl2O4_MgAl2O4; i <= Name_Database.ZnCr2O4_MgCr2O4; i++)
             {
                 pre += (";" + System.Math.Round(outd.getDataValidation().getValue(i), 3).ToString());
             }
 
             pre += (";");
 
-            for (int i = (int)Name_Database.ZnAl2O4_MnAl2O4; i <= (int)Name_Database.ZnCr2O4_MnCr2O4; i++)
+            for (int i = Name_Database.ZnAl2O4_MnAl2O4; i <= Name_Database.ZnCr2O4_MnCr2O4; i++)
             {
                 pre += (";" + System.Math.Round(outd.getDataValidation().getValue(i), 3).ToString());
             }
 
             pre += (";");
 
-            for (int i = (int)Name_Database.CuAl2O4_FeAl2O4; i <= (int)Name_Database.CuFe2O4_FeFe2O4; i++)
+            for (int i = Name_Database.CuAl2O4_FeAl2O4; i <= Name_Database.CuFe2O4_FeFe2O4; i++)
             {
                 pre += (";" + System.Math.Round(outd.getDataValidation().getValue(i), 3).ToString());
             }
 
             pre += (";");
 
-            for (int i = (int)Name_Database.CuAl2O4_MgAl2O4; i <= (int)Name_Database.CuFe2O4_MgFe2O4; i++)
+            for (int i = Name_Database.CuAl2O4_MgAl2O4; i <= Name_Database.CuFe2O4_MgFe2O4; i++)
             {
                 pre += (";" + System.Math.Round(outd.getDataValidation().getValue(i), 3).ToString());
             }
 
             pre += (";");
 
-            for (int i = (int)Name_Database.CuAl2O4_MnAl2O4; i <= (int)Name_Database.CuFe2O4_MnFe2O4; i++)
+            for (int i = Name_Database.CuAl2O4_MnAl2O4; i <= Name_Database.CuFe2O4_MnFe2O4; i++)
             {
                 pre += (";" + System.Math.Round(outd.getDataValidation().getValue(i), 3).ToString());
             }
 
             pre += (";");
 
-            for (int i = (int)Name_Database.CuAl2O4_ZnAl2O4; i <= (int)Name_Database.CuFe2O4_ZnFe2O4; i++)
+            for (int i = Name_Database.CuAl2O4_ZnAl2O4; i <= Name_Database.CuFe2O4_ZnFe2O4; i++)
             {
                 pre += (";" + System.Math.Round(outd.getDataValidation().getValue(i), 3).ToString());
             }
 
             pre += (";");
 
-            for (int i = (int)Name_Database.NiAl2O4_FeAl2O4; i <= (int)Name_Database.NiCr2O4_FeCr2O4; i++)
+            for (int i = Name_Database.NiAl2O4_FeAl2O4; i <= Name_Database.NiCr2O4_FeCr2O4; i++)
             {
                 pre += (";" + System.Math.Round(outd.getDataValidation().getValue(i), 3).ToString());
             }
 
             pre += (";");
 
-            for (int i = (int)Name_Database.NiAl2O4_MgAl2O4; i <= (int)Name_Database.NiCr2O4_MgCr2O4; i++)
+            for (int i = Name_Database.NiAl2O4_MgAl2O4; i <= Name_Database.NiCr2O4_MgCr2O4; i++)
             {
                 pre += (";" + System.Math.Round(outd.getDataValidation().getValue(i), 3).ToString());
             }
 
             pre += (";");
 
-            for (int i = (int)Name_Database.NiAl2O4_MnAl2O4; i <= (int)Name_Database.NiCr2O4_MnCr2O4; i++)
+            for (int i = Name_Database.NiAl2O4_MnAl2O4; i <= Name_Database.NiCr2O4_MnCr2O4; i++)
             {
                 pre += (";" + System.Math.Round(outd.getDataValidation().getValue(i), 3).ToString());
             }
 
             pre += (";");
 
-            for (int i = (int)Name_Database.NiAl2O4_ZnAl2O4; i <= (int)Name_Database.NiCr2O4_ZnCr2O4; i++)
+            for (int i = Name_Database.NiAl2O4_ZnAl2O4; i <= Name_Database.NiCr2O4_ZnCr2O4; i++)
             {
                 pre += (";" + System.Math.Round(outd.getDataValidation().getValue(i), 3).ToString());
             }
