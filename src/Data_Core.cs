@@ -556,13 +556,13 @@ Description: This Class contains the methods for the mathematical calculations o
         oxideData = MIEMBROS.getValue(Name_Database.FEAL2O4) / MIEMBROS.getValue(Name_Database.MGAL2O4);
         // Ratios are plain double divisions of normalised end-members. A zero denominator gives
         // Infinity or NaN instead of throwing, and the value is stored as it comes.
-        dataValidation.setValue(Name_Database.FeAl2O_MgAl2O4, oxideData);
+        dataValidation.setValue(Name_Database.FeAl2O4_MgAl2O4, oxideData);
         oxideData = MIEMBROS.getValue(Name_Database.FEFE2O4) / MIEMBROS.getValue(Name_Database.MGFE2O4);
-        dataValidation.setValue(Name_Database.FeFe2O_MgFe2O4, oxideData);
+        dataValidation.setValue(Name_Database.FeFe2O4_MgFe2O4, oxideData);
         oxideData = MIEMBROS.getValue(Name_Database.FECR2O4) / MIEMBROS.getValue(Name_Database.MGCR2O4);
-        dataValidation.setValue(Name_Database.FeCr2O_MgCr2O4, oxideData);
+        dataValidation.setValue(Name_Database.FeCr2O4_MgCr2O4, oxideData);
         oxideData = MIEMBROS.getValue(Name_Database.FEV2O4) / MIEMBROS.getValue(Name_Database.MGV2O4);
-        dataValidation.setValue(Name_Database.FeV2O_MgV2O4, oxideData);
+        dataValidation.setValue(Name_Database.FeV2O4_MgV2O4, oxideData);
         oxideData = MIEMBROS.getValue(Name_Database.SIFE2O4) / MIEMBROS.getValue(Name_Database.SIMG2O4);
         dataValidation.setValue(Name_Database.SiFe2O4_SiMg2O4, oxideData);
         oxideData = MIEMBROS.getValue(Name_Database.TIFE2O4) / MIEMBROS.getValue(Name_Database.TIMG2O4);
@@ -571,23 +571,23 @@ Description: This Class contains the methods for the mathematical calculations o
         oxideData = MIEMBROS.getValue(Name_Database.FEMN2O4) / MIEMBROS.getValue(Name_Database.MGMN2O4);
         dataValidation.setValue(Name_Database.FeMn2O4_MgMn2O4, oxideData);
         oxideData = MIEMBROS.getValue(Name_Database.MNAL2O4) / MIEMBROS.getValue(Name_Database.FEAL2O4);
-        dataValidation.setValue(Name_Database.MnAl2O_FeAl2O4, oxideData);
+        dataValidation.setValue(Name_Database.MnAl2O4_FeAl2O4, oxideData);
         oxideData = MIEMBROS.getValue(Name_Database.MNFE2O4) / MIEMBROS.getValue(Name_Database.FEFE2O4);
-        dataValidation.setValue(Name_Database.MnFe2O_FeFe2O4, oxideData);
+        dataValidation.setValue(Name_Database.MnFe2O4_FeFe2O4, oxideData);
         oxideData = MIEMBROS.getValue(Name_Database.MNCR2O4) / MIEMBROS.getValue(Name_Database.FECR2O4);
-        dataValidation.setValue(Name_Database.MnCr2O_FeCr2O4, oxideData);
+        dataValidation.setValue(Name_Database.MnCr2O4_FeCr2O4, oxideData);
         oxideData = MIEMBROS.getValue(Name_Database.MNV2O4) / MIEMBROS.getValue(Name_Database.FEV2O4);
-        dataValidation.setValue(Name_Database.MnV2O_FeV2O4, oxideData);
+        dataValidation.setValue(Name_Database.MnV2O4_FeV2O4, oxideData);
         oxideData = MIEMBROS.getValue(Name_Database.MNMN2O4) / MIEMBROS.getValue(Name_Database.FEMN2O4);
         dataValidation.setValue(Name_Database.MnMn2O4_FeMn2O4, oxideData);
         oxideData = MIEMBROS.getValue(Name_Database.MNAL2O4) / MIEMBROS.getValue(Name_Database.MGAL2O4);
-        dataValidation.setValue(Name_Database.MnAl2O_MgAl2O4, oxideData);
+        dataValidation.setValue(Name_Database.MnAl2O4_MgAl2O4, oxideData);
         oxideData = MIEMBROS.getValue(Name_Database.MNFE2O4) / MIEMBROS.getValue(Name_Database.MGFE2O4);
-        dataValidation.setValue(Name_Database.MnFe2O_MgFe2O4, oxideData);
+        dataValidation.setValue(Name_Database.MnFe2O4_MgFe2O4, oxideData);
         oxideData = MIEMBROS.getValue(Name_Database.MNCR2O4) / MIEMBROS.getValue(Name_Database.MGCR2O4);
-        dataValidation.setValue(Name_Database.MnCr2O_MgCr2O4, oxideData);
+        dataValidation.setValue(Name_Database.MnCr2O4_MgCr2O4, oxideData);
         oxideData = MIEMBROS.getValue(Name_Database.MNV2O4) / MIEMBROS.getValue(Name_Database.MGV2O4);
-        dataValidation.setValue(Name_Database.MnV2O_MgV2O4, oxideData);
+        dataValidation.setValue(Name_Database.MnV2O4_MgV2O4, oxideData);
         oxideData = MIEMBROS.getValue(Name_Database.MNMN2O4) / MIEMBROS.getValue(Name_Database.MGMN2O4);
         dataValidation.setValue(Name_Database.MnMn2O4_MgMn2O4, oxideData);
 

@@ -57,9 +57,9 @@ public class Name_Database
 
 
     //GRUPOS DE ESPINELAS
-    static public int FeAl2O_MgAl2O4 = 0, FeFe2O_MgFe2O4 = 1, FeCr2O_MgCr2O4 = 2, FeV2O_MgV2O4 = 3, SiFe2O4_SiMg2O4 = 4, TiFe2O4_TiMg2O4 = 5, FeMn2O4_MgMn2O4 = 6;
-    static public int MnAl2O_FeAl2O4 = 7, MnFe2O_FeFe2O4 = 8, MnCr2O_FeCr2O4 = 9, MnV2O_FeV2O4 = 10, MnMn2O4_FeMn2O4 = 11;
-    static public int MnAl2O_MgAl2O4 = 12, MnFe2O_MgFe2O4 = 13, MnCr2O_MgCr2O4 = 14, MnV2O_MgV2O4 = 15, MnMn2O4_MgMn2O4 = 16;
+    static public int FeAl2O4_MgAl2O4 = 0, FeFe2O4_MgFe2O4 = 1, FeCr2O4_MgCr2O4 = 2, FeV2O4_MgV2O4 = 3, SiFe2O4_SiMg2O4 = 4, TiFe2O4_TiMg2O4 = 5, FeMn2O4_MgMn2O4 = 6;
+    static public int MnAl2O4_FeAl2O4 = 7, MnFe2O4_FeFe2O4 = 8, MnCr2O4_FeCr2O4 = 9, MnV2O4_FeV2O4 = 10, MnMn2O4_FeMn2O4 = 11;
+    static public int MnAl2O4_MgAl2O4 = 12, MnFe2O4_MgFe2O4 = 13, MnCr2O4_MgCr2O4 = 14, MnV2O4_MgV2O4 = 15, MnMn2O4_MgMn2O4 = 16;
     static public int MgCr2O4_MgAl2O4 = 17, FeCr2O4_FeAl2O4 = 18, MnCr2O4_MnAl2O4 = 19, ZnCr2O4_ZnAl2O4 = 20, NiCr2O4_NiAl2O4 = 21;
     static public int MgFe2O4_MgAl2O4 = 22, FeFe2O4_FeAl2O4 = 23, MnFe2O4_MnAl2O4 = 24, ZnFe2O4_ZnAl2O4 = 25, NiFe2O4_NiAl2O4 = 26, CuFe2O4_CuAl2O4 = 27;
     static public int MgFe2O4_MgCr2O4 = 28, FeFe2O4_FeCr2O4 = 29, MnFe2O4_MnCr2O4 = 30, ZnFe2O4_ZnCr2O4 = 31, NiFe2O4_NiCr2O4 = 32;
@@ -203,24 +203,23 @@ public class Name_Database
         //GRUPOS DE ESPINELAS
         m_cant_dv = 87;
         m_names_dv = new string[m_cant_dv];
-        // Some constant names are shortened, for example FeAl2O_MgAl2O4. The string written here
-        // is the one shown to the user.
-        m_names_dv[FeAl2O_MgAl2O4] = "FeAl2O4/MgAl2O4";
-        m_names_dv[FeFe2O_MgFe2O4] = "FeFe2O4/MgFe2O4";
-        m_names_dv[FeCr2O_MgCr2O4] = "FeCr2O4/MgCr2O4";
-        m_names_dv[FeV2O_MgV2O4] = "FeV2O4/MgV2O4";
+        // The string written here is the one shown to the user.
+        m_names_dv[FeAl2O4_MgAl2O4] = "FeAl2O4/MgAl2O4";
+        m_names_dv[FeFe2O4_MgFe2O4] = "FeFe2O4/MgFe2O4";
+        m_names_dv[FeCr2O4_MgCr2O4] = "FeCr2O4/MgCr2O4";
+        m_names_dv[FeV2O4_MgV2O4] = "FeV2O4/MgV2O4";
         m_names_dv[SiFe2O4_SiMg2O4] = "SiFe2O4/SiMg2O4";
         m_names_dv[TiFe2O4_TiMg2O4] = "TiFe2O4/TiMg2O4";
         m_names_dv[FeMn2O4_MgMn2O4] = "FeMn2O4/MgMn2O4";
-        m_names_dv[MnAl2O_FeAl2O4] = "MnAl2O4/FeAl2O4";
-        m_names_dv[MnFe2O_FeFe2O4] = "MnFe2O4/FeFe2O4";
-        m_names_dv[MnCr2O_FeCr2O4] = "MnCr2O4/FeCr2O4";
-        m_names_dv[MnV2O_FeV2O4] = "MnV2O4/FeV2O4";
+        m_names_dv[MnAl2O4_FeAl2O4] = "MnAl2O4/FeAl2O4";
+        m_names_dv[MnFe2O4_FeFe2O4] = "MnFe2O4/FeFe2O4";
+        m_names_dv[MnCr2O4_FeCr2O4] = "MnCr2O4/FeCr2O4";
+        m_names_dv[MnV2O4_FeV2O4] = "MnV2O4/FeV2O4";
         m_names_dv[MnMn2O4_FeMn2O4] = "MnMn2O4/FeMn2O4";
-        m_names_dv[MnAl2O_MgAl2O4] = "MnAl2O4/MgAl2O4";
-        m_names_dv[MnFe2O_MgFe2O4] = "MnFe2O4/MgFe2O4";
-        m_names_dv[MnCr2O_MgCr2O4] = "MnCr2O4/MgCr2O4";
-        m_names_dv[MnV2O_MgV2O4] = "MnV2O4/MgV2O4";
+        m_names_dv[MnAl2O4_MgAl2O4] = "MnAl2O4/MgAl2O4";
+        m_names_dv[MnFe2O4_MgFe2O4] = "MnFe2O4/MgFe2O4";
+        m_names_dv[MnCr2O4_MgCr2O4] = "MnCr2O4/MgCr2O4";
+        m_names_dv[MnV2O4_MgV2O4] = "MnV2O4/MgV2O4";
         m_names_dv[MnMn2O4_MgMn2O4] = "MnMn2O4/MgMn2O4";
         m_names_dv[MgCr2O4_MgAl2O4] = "MgCr2O4/MgAl2O4";
         m_names_dv[FeCr2O4_FeAl2O4] = "FeCr2O4/FeAl2O4";

@@ -450,21 +450,21 @@ public class Output_File_Manager
             output[5] += pre;
             pre = "";
 
-            for (int i = Name_Database.FeAl2O_MgAl2O4; i <= Name_Database.FeMn2O4_MgMn2O4; i++)
+            for (int i = Name_Database.FeAl2O4_MgAl2O4; i <= Name_Database.FeMn2O4_MgMn2O4; i++)
             {
                 pre += (";" + nd.getNamesDv(i));
             }
 
             pre += (";");
 
-            for (int i = Name_Database.MnAl2O_FeAl2O4; i <= Name_Database.MnMn2O4_FeMn2O4; i++)
+            for (int i = Name_Database.MnAl2O4_FeAl2O4; i <= Name_Database.MnMn2O4_FeMn2O4; i++)
             {
                 pre += (";" + nd.getNamesDv(i));
             }
 
             pre += (";");
 
-            for (int i = Name_Database.MnAl2O_MgAl2O4; i <= Name_Database.MnMn2O4_MgMn2O4; i++)
+            for (int i = Name_Database.MnAl2O4_MgAl2O4; i <= Name_Database.MnMn2O4_MgMn2O4; i++)
             {
                 pre += (";" + nd.getNamesDv(i));
             }
@@ -799,21 +799,21 @@ public class Output_File_Manager
         {
 
             output[5] += (" ;");
-            for (int i = Name_Database.FeAl2O_MgAl2O4; i <= Name_Database.FeMn2O4_MgMn2O4; i++)
+            for (int i = Name_Database.FeAl2O4_MgAl2O4; i <= Name_Database.FeMn2O4_MgMn2O4; i++)
             {
                 pre += (";" + System.Math.Round(outd.getDataValidation().getValue(i), 3).ToString());
             }
 
             pre += (";");
 
-            for (int i = Name_Database.MnAl2O_FeAl2O4; i <= Name_Database.MnMn2O4_FeMn2O4; i++)
+            for (int i = Name_Database.MnAl2O4_FeAl2O4; i <= Name_Database.MnMn2O4_FeMn2O4; i++)
             {
                 pre += (";" + System.Math.Round(outd.getDataValidation().getValue(i), 3).ToString());
             }
 
             pre += (";");
 
-            for (int i = Name_Database.MnAl2O_MgAl2O4; i <= Name_Database.MnMn2O4_MgMn2O4; i++)
+            for (int i = Name_Database.MnAl2O4_MgAl2O4; i <= Name_Database.MnMn2O4_MgMn2O4; i++)
             {
                 pre += (";" + System.Math.Round(outd.getDataValidation().getValue(i), 3).ToString());
             }
