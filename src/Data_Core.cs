@@ -535,19 +535,19 @@ Description: This Class contains the methods for the mathematical calculations o
         {
             // Slots 0, 1, 4 and 5 are the Al and Cr pairs in both prisms. Slots 2 and 3 hold the
             // Fe2O4 pair for SP and the Ti pair otherwise.
-            first_PrismData.setValue(0, MIEMBROS.getValue(Name_Database.MGAL2O4) /total);
-            first_PrismData.setValue(1, MIEMBROS.getValue(Name_Database.FEAL2O4) /total);
-            first_PrismData.setValue(4, MIEMBROS.getValue(Name_Database.MGCR2O4) /total);
-            first_PrismData.setValue(5, MIEMBROS.getValue(Name_Database.FECR2O4) / total);
+            first_PrismData.setValue(Prism_End_Members.MGAL2O4, MIEMBROS.getValue(Name_Database.MGAL2O4) /total);
+            first_PrismData.setValue(Prism_End_Members.FEAL2O4, MIEMBROS.getValue(Name_Database.FEAL2O4) /total);
+            first_PrismData.setValue(Prism_End_Members.MGCR2O4, MIEMBROS.getValue(Name_Database.MGCR2O4) /total);
+            first_PrismData.setValue(Prism_End_Members.FECR2O4, MIEMBROS.getValue(Name_Database.FECR2O4) / total);
             if (criteria1) // SP
             {
-                first_PrismData.setValue(2, MIEMBROS.getValue(Name_Database.MGFE2O4) / total);
-                first_PrismData.setValue(3, MIEMBROS.getValue(Name_Database.FEFE2O4) / total);
+                first_PrismData.setValue(Sp_Prism_End_Members.MGFE2O4, MIEMBROS.getValue(Name_Database.MGFE2O4) / total);
+                first_PrismData.setValue(Sp_Prism_End_Members.FEFE2O4, MIEMBROS.getValue(Name_Database.FEFE2O4) / total);
             }
             else
             {
-                first_PrismData.setValue(2, MIEMBROS.getValue(Name_Database.TIMG2O4) / total);
-                first_PrismData.setValue(3, MIEMBROS.getValue(Name_Database.TIFE2O4) / total);
+                first_PrismData.setValue(Ti_Prism_End_Members.TIMG2O4, MIEMBROS.getValue(Name_Database.TIMG2O4) / total);
+                first_PrismData.setValue(Ti_Prism_End_Members.TIFE2O4, MIEMBROS.getValue(Name_Database.TIFE2O4) / total);
             }
         }
 

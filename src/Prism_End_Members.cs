@@ -27,8 +27,8 @@ public class Prism_End_Members
     public Prism_End_Members()
     {
         //init m_EM & m_names
-        m_EM = new double[6];
-        for (int i = 0; i<6 ; i++)
+        m_EM = new double[m_cant];
+        for (int i = 0; i<m_cant ; i++)
         {
             m_EM[i] = 0;
         }
@@ -41,13 +41,13 @@ public class Prism_End_Members
     /// </summary>
     ~Prism_End_Members()
     {
-        this.m_EM = new double[6];
-        this.m_names = new string[6];
+        this.m_EM = new double[m_cant];
+        this.m_names = new string[m_cant];
     } 
     //devuelve el indice-esimo elemento, o 0 si el indice no existe.
     public double getValue(int index)
     {
-        if ( index >=0  && index < 6)
+        if ( index >=0  && index < m_cant)
         {
             return this.m_EM[index];
         }
@@ -79,7 +79,7 @@ public class Prism_End_Members
     //hace overflow
     public string getName(int index)
     {
-        if (index >= 0 && index < 6)
+        if (index >= 0 && index < m_cant)
         {
             return this.m_names[index];
         }
@@ -98,13 +98,13 @@ public class Prism_End_Members
     /// </summary>
     protected void initNames()
     {
-        m_names = new string[6];
-        m_names[0]="MgAl2O4";
-        m_names[1]="FeAl2O4";
+        m_names = new string[m_cant];
+        m_names[MGAL2O4]="MgAl2O4";
+        m_names[FEAL2O4]="FeAl2O4";
         m_names[2]="";
         m_names[3]="";
-        m_names[4]="MgCr2O4";
-        m_names[5]="FeCr2O4";
+        m_names[MGCR2O4]="MgCr2O4";
+        m_names[FECR2O4]="FeCr2O4";
     }
     
 }

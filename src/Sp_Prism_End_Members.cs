@@ -8,8 +8,8 @@ public class Sp_Prism_End_Members : Prism_End_Members
     public const int FEFE2O4 = 3;
     public Sp_Prism_End_Members():base()
     {
-        m_names[2]="MgFe2O4";
-        m_names[3]="FeFe2O4";
+        m_names[MGFE2O4]="MgFe2O4";
+        m_names[FEFE2O4]="FeFe2O4";
         isMag = true;
     }
 }

@@ -8,8 +8,8 @@ public class Ti_Prism_End_Members : Prism_End_Members
     public const int TIFE2O4 = 3;
     public Ti_Prism_End_Members():base()
     {
-        m_names[2]="TiMg2O4";
-        m_names[3]="TiFe2O4";
+        m_names[TIMG2O4]="TiMg2O4";
+        m_names[TIFE2O4]="TiFe2O4";
         isMag = false;
     }
 }
