@@ -60,7 +60,7 @@ Description: This Class contains the methods for the mathematical calculations o
             cationsBasedOn8.setValue(i, oxideData);
         }
         // ESTIMACION STOICHIOMETRICA Fe2O3 i34
-        double stochFe2O3 = 64.0 * (1.0 - 24.0 / cationsBasedOn8.getTotal());
+        double stochFe2O3 = 64.0 * (1.0 - m_periodicTable.getT() / cationsBasedOn8.getTotal());
 		
 		//HOJA 4 DATOS ENDMEMBERPREL
 		for (int i = Name_Database.SIO2; i <= Name_Database.COO; i++)
@@ -185,7 +185,7 @@ Description: This Class contains the methods for the mathematical calculations o
         // This is an exact comparison with 24.0, so the branch runs only when the total is 24 to
         // double precision. It then adds MnO above 8 to the Mn2O3 value, e.g. MnO 9 and a step of
         // 1 give 2.
-        if (iD.getTotal() == 24.0 && id.getValue(Name_Database.MN2O3) > 0
+        if (iD.getTotal() == m_periodicTable.getT() && id.getValue(Name_Database.MN2O3) > 0
         && iD.getValue(Name_Database.MNO) > 8)
         {
             mn2o3Step2 = iD.getValue(Name_Database.MNO) - 8 + mn2o3Step;
@@ -216,7 +216,7 @@ Description: This Class contains the methods for the mathematical calculations o
             mno2 = mno;
 
         // Divalent Mn is capped at 8 under the exact-24, measured-Mn2O3 test.
-        if (iD.getTotal() == 24.0 && id.getValue(Name_Database.MN2O3) > 0
+        if (iD.getTotal() == m_periodicTable.getT() && id.getValue(Name_Database.MN2O3) > 0
              && stoichiom1conMn > 8 && iD.getValue(Name_Database.MNO) > 8)
             mno3 = 8;
         else
@@ -240,9 +240,8 @@ Description: This Class contains the methods for the mathematical calculations o
 
         // Totals the trivalent slots as they stand after the Fe and Mn steps.
         double masscond3 = cationsPerOxygen.getValue(Name_Database.FE2O3) + cationsPerOxygen.getValue(Name_Database.MN2O3) + cationsPerOxygen.getValue(Name_Database.AL2O3) + cationsPerOxygen.getValue(Name_Database.CR2O3) + cationsPerOxygen.getValue(Name_Database.V2O3);
-        // With exactly 16 here, a total above 24 and no Co2O3 given, Co2O3 is set to 0. This test
-        // compares against the literal 24, not getT.
-        if (iD.getTotal() > 24 && id.getValue(Name_Database.CO2O3) == 0 && masscond3 == 16)
+        // With exactly 16 here, a total above 24 and no Co2O3 given, Co2O3 is set to 0.
+        if (iD.getTotal() > m_periodicTable.getT() && id.getValue(Name_Database.CO2O3) == 0 && masscond3 == 16)
         {
             co2o3Step2 = 0;
         }
@@ -283,7 +282,7 @@ Description: This Class contains the methods for the mathematical calculations o
 
 
         // Capped at 8 only when the total is exactly 24 and Co2O3 was given.
-        if (iD.getTotal() == 24.0 && id.getValue(Name_Database.CO2O3) > 0
+        if (iD.getTotal() == m_periodicTable.getT() && id.getValue(Name_Database.CO2O3) > 0
             && iD.getValue(Name_Database.COO) > 8)
             coo3 = 8;
         else
@@ -494,15 +493,15 @@ Description: This Class contains the methods for the mathematical calculations o
 			System.Console.WriteLine(MIEMBROS.getValue(i));
 		
 		//DETERMINAR PRISM
-		double sumr3 = elements.calculateSumr3()/elements.calculateSumr2();
+		double sumr3OverSumr2 = elements.calculateSumr3()/elements.calculateSumr2();
 		double limit2 = 2.0 / 3.0;
 		// The two criteria cannot both hold. A sumR2 of exactly 1.5, a sumR3 of exactly 1, or a
 		// ratio of exactly 2/3 matches neither, so the sample falls to No_Prism. SP needs a ratio
 		// above 2/3 and up to 2.04; Ti needs one above 0 and below 2/3.
 		bool criteria1 = elements.calculateSumr2() < (3.0/2.0) && elements.calculateSumr3() > 1.0
-        && sumr3 > limit2 && sumr3 <= 2.04;
+        && sumr3OverSumr2 > limit2 && sumr3OverSumr2 <= 2.04;
         bool criteria2 = elements.calculateSumr2() > 3.0/2.0 && elements.calculateSumr3() < 1.0
-         && sumr3 > 0.0 && sumr3 < limit2;
+         && sumr3OverSumr2 > 0.0 && sumr3OverSumr2 < limit2;
         //SP
         Prism_End_Members first_PrismData;
         // total is the sum of the six members of the chosen prism, so the six proportions set
