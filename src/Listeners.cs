@@ -88,24 +88,24 @@ public class Listeners : MonoBehaviour
 		}
 		// Finds the children by name, so renaming PanelGrande, Center, CheckBoxContainer or any
 		// toggle in the scene breaks this lookup.
-		GameObject aux1 = checkboxPanel.transform.Find("PanelGrande").gameObject.transform.Find("Center").gameObject.gameObject.transform.Find("CheckBoxContainer").gameObject;
-		if (aux1 != null)
+		GameObject checkBoxContainer = checkboxPanel.transform.Find("PanelGrande").Find("Center").Find("CheckBoxContainer").gameObject;
+		if (checkBoxContainer != null)
 		{
 			Debug.Log("ENDUKJFPO");
 		}
-		Toggle toggle_aux = aux1.transform.Find("toggle_Fe").GetComponent<Toggle>();
+		Toggle toggle_aux = checkBoxContainer.transform.Find("toggle_Fe").GetComponent<Toggle>();
 		toggles[0] = toggle_aux.isOn;
-		toggle_aux = aux1.transform.Find("toggle_cationPro").GetComponent<Toggle>();
+		toggle_aux = checkBoxContainer.transform.Find("toggle_cationPro").GetComponent<Toggle>();
 		toggles[1] = toggle_aux.isOn;
-		toggle_aux = aux1.transform.Find("toggle_spinelGroup").GetComponent<Toggle>();
+		toggle_aux = checkBoxContainer.transform.Find("toggle_spinelGroup").GetComponent<Toggle>();
 		toggles[2] = toggle_aux.isOn;
-		toggle_aux = aux1.transform.Find("toggle_prisms").GetComponent<Toggle>();
+		toggle_aux = checkBoxContainer.transform.Find("toggle_prisms").GetComponent<Toggle>();
 		toggles[3] = toggle_aux.isOn;
-		toggle_aux = aux1.transform.Find("toggle_dataValidation").GetComponent<Toggle>();
+		toggle_aux = checkBoxContainer.transform.Find("toggle_dataValidation").GetComponent<Toggle>();
 		toggles[4] = toggle_aux.isOn;
-		toggle_aux = aux1.transform.Find("toggle_separatedFiles").GetComponent<Toggle>();
+		toggle_aux = checkBoxContainer.transform.Find("toggle_separatedFiles").GetComponent<Toggle>();
 		toggles[5] = toggle_aux.isOn;
-		toggle_aux = aux1.transform.Find("toggle_sumR").GetComponent<Toggle>();
+		toggle_aux = checkBoxContainer.transform.Find("toggle_sumR").GetComponent<Toggle>();
 		toggles[6] = toggle_aux.isOn;
 		//Cuando se obtienen los datos de los toggles, se envian a un Output_File_Manager, el cual orquesta la creacion del archivo de salida
 		//Antes del manejador, podemos hacer una validacion como tal, no se podría seguir con el proceso sin algún Toggle seleccionado
@@ -133,8 +133,7 @@ public class Listeners : MonoBehaviour
 		else
 		{
 			// Reuses the shared warning panel and replaces its text each time it is shown.
-			GameObject aux1_warning_toogleCheckBoxes = warningTooglePanel.transform.Find("text").GetComponent<TextMeshProUGUI>().gameObject;
-			aux1_warning_toogleCheckBoxes.GetComponent<TextMeshProUGUI>().text = "At least one option must be selected";
+			warningTooglePanel.transform.Find("text").GetComponent<TextMeshProUGUI>().text = "At least one option must be selected";
 			warningTooglePanel.SetActive(true);
 		}
 	}
