@@ -21,12 +21,11 @@ public class Input_File_Manager
     private bool SeparaPuntoYComa ;
     //Data representing the structure of the input file.
     private StreamReader m_file;
-    private List<string> m_lines;
     private List<int> m_indices;
     /// <summary>
     /// CANT slots match the 18 names in isHeader: 17 oxides plus "sample" at index 17.
     /// </summary>
-    private const int SAMPLE =12;
+    private const int SAMPLE = 17;
     private const  int CANT = 18;
     public bool cambio;
     private string name_of_file;
@@ -92,10 +91,6 @@ public class Input_File_Manager
     //reads the entire file to check if it has the correct format.
     public bool processFile()
     {
-        //save the raw data here.
-        List<string> firsts = new List<string>();
-        //save the processed data here.
-        List<string> aux = new List<string>();
         bool state = true;
         string data = "";
         string header = lookForHeader();
@@ -137,8 +132,6 @@ public class Input_File_Manager
         bool state = false;
         Input_Data aux;
         string[] oxides;
-        int i = 0;
-        foreach (int ii in m_indices) { ++i; }
         m_data_samples = new List<Data_Sample>();
         while (m_state && !m_file.EndOfStream && !state)
         {
@@ -163,10 +156,6 @@ public class Input_File_Manager
         }
         closeFile();
         Debug.Log("terminamos de recorrer el archivo y tengo " + m_data_samples.Count+"samples guardados."); 
-        for (int n = 0; n<m_data_samples.Count;n++)
-        {
-            Input_Data aux3 =m_data_samples[n].getInputData();
-        }
     }
     public string getName()
     {
@@ -262,14 +251,14 @@ public class Input_File_Manager
         return errors;
     }
     /// <summary>
-    /// Index 17 holds the sample-name column; the loop covers indices 0..16, the oxide slots.
+    /// Index SAMPLE holds the sample-name column; the loop covers indices 0..16, the oxide slots.
     /// </summary>
     public  bool procesarInput_Data(string[] linea,Input_Data input_data)
     {
         bool state = true;
-        if (linea.Length > m_indices[17])
+        if (linea.Length > m_indices[SAMPLE])
         {
-            input_data.setName(linea[m_indices[17]]);
+            input_data.setName(linea[m_indices[SAMPLE]]);
         }
         else
         {
