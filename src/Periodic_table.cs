@@ -24,64 +24,27 @@ public class Periodic_Table
         int n = 0;
         // The arguments are name, cation, molar weight, cation count, valence, oxygen count and
         // cation weight. For example, 60.084 is 28.086 plus two oxygens of about 16.
-        Oxide o = new Oxide("SiO2", "Si", 60.084, 1, 4, 2, 28.086);
-        m_table[n++] = o;
-
-        Oxide o2 = new Oxide("TiO2", "Ti", 79.898, 1, 4, 2, 47.9);
-        m_table[n++] = o2;
-
-        Oxide o3 = new Oxide("GeO2", "Ge", 104.628, 1, 4, 2, 72.63);
-        m_table[n++] = o3;
-
-        Oxide o4 = new Oxide("Al2O3", "Al", 101.96, 2, 3, 3, 26.9815);
-        m_table[n++] = o4;
-
-        Oxide o5 = new Oxide("Cr2O3", "Cr", 151.989, 2, 3, 3, 51.996);
-        m_table[n++] = o5;
-
-        Oxide o6 = new Oxide("V2O3", "V", 149.8798, 2, 3, 3, 50.9414);
-        m_table[n++] = o6;
-
+        m_table[n++] = new Oxide("SiO2", "Si", 60.084, 1, 4, 2, 28.086);
+        m_table[n++] = new Oxide("TiO2", "Ti", 79.898, 1, 4, 2, 47.9);
+        m_table[n++] = new Oxide("GeO2", "Ge", 104.628, 1, 4, 2, 72.63);
+        m_table[n++] = new Oxide("Al2O3", "Al", 101.96, 2, 3, 3, 26.9815);
+        m_table[n++] = new Oxide("Cr2O3", "Cr", 151.989, 2, 3, 3, 51.996);
+        m_table[n++] = new Oxide("V2O3", "V", 149.8798, 2, 3, 3, 50.9414);
         // The cation is labelled Fe3 or Fe2 here so that the two iron oxidation states stay apart,
         // while Mn and Co share one label for both of their oxides.
-        Oxide o7 = new Oxide("Fe2O3", "Fe3", 159.691, 2, 3, 3, 55.847);
-        m_table[n++] = o7;
-
-        Oxide o8 = new Oxide("Mn2O3", "Mn", 157.873, 2, 3, 3, 54.938);
-        m_table[n++] = o8;
-
-        Oxide o9 = new Oxide("Co2O3", "Co", 165.863, 2, 3, 3, 58.933);
-        m_table[n++] = o9;
-
-        Oxide o10 = new Oxide("FeO", "Fe2", 71.846, 1, 2, 1, 55.847);
-        m_table[n++] = o10;
-
-        Oxide o11 = new Oxide("MnO", "Mn", 70.937, 1, 2, 1, 54.938);
-        m_table[n++] = o11;
-
-        Oxide o12 = new Oxide("MgO", "Mg", 40.304, 1, 2, 1, 24.305);
-        m_table[n++] = o12;
-
-        Oxide o13 = new Oxide("CaO", "Ca", 56.079, 1, 2, 1, 40.08);
-        m_table[n++] = o13;
-
-        Oxide o14 = new Oxide("ZnO", "Zn", 81.379, 1, 2, 1, 65.38);
-        m_table[n++] = o14;
-
-        Oxide o15 = new Oxide("NiO", "Ni", 74.709, 1, 2, 1, 58.71);
-        m_table[n++] = o15;
-
-        Oxide o16 = new Oxide("CuO", "Cu", 79.545, 1, 2, 1, 63.546);
-        m_table[n++] = o16;
-
-        Oxide o17 = new Oxide("CoO", "Co", 74.932, 1, 2, 1, 58.933);
-        m_table[n++] = o17;
-
-        Oxide o18 = new Oxide("Na2O", "Na", 61.979, 2, 1, 1, 22.99);
-        m_table[n++] = o18;
-
-        Oxide o19 = new Oxide("K2O", "K", 94.196, 2, 1, 1, 39.098);
-        m_table[n++] = o19;
+        m_table[n++] = new Oxide("Fe2O3", "Fe3", 159.691, 2, 3, 3, 55.847);
+        m_table[n++] = new Oxide("Mn2O3", "Mn", 157.873, 2, 3, 3, 54.938);
+        m_table[n++] = new Oxide("Co2O3", "Co", 165.863, 2, 3, 3, 58.933);
+        m_table[n++] = new Oxide("FeO", "Fe2", 71.846, 1, 2, 1, 55.847);
+        m_table[n++] = new Oxide("MnO", "Mn", 70.937, 1, 2, 1, 54.938);
+        m_table[n++] = new Oxide("MgO", "Mg", 40.304, 1, 2, 1, 24.305);
+        m_table[n++] = new Oxide("CaO", "Ca", 56.079, 1, 2, 1, 40.08);
+        m_table[n++] = new Oxide("ZnO", "Zn", 81.379, 1, 2, 1, 65.38);
+        m_table[n++] = new Oxide("NiO", "Ni", 74.709, 1, 2, 1, 58.71);
+        m_table[n++] = new Oxide("CuO", "Cu", 79.545, 1, 2, 1, 63.546);
+        m_table[n++] = new Oxide("CoO", "Co", 74.932, 1, 2, 1, 58.933);
+        m_table[n++] = new Oxide("Na2O", "Na", 61.979, 2, 1, 1, 22.99);
+        m_table[n++] = new Oxide("K2O", "K", 94.196, 2, 1, 1, 39.098);
 
     }
 
