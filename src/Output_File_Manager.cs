@@ -151,7 +151,6 @@ public class Output_File_Manager
                 catch (Exception)
                 {
                     warningPanel.transform.Find("text").GetComponent<TextMeshProUGUI>().text = "Error - Sharing Violation \n Make sure that the file: " + name + " is not already in use by another program";                    m_state = false;
-                    m_state = false;
                 }
             }
             else
@@ -303,8 +302,8 @@ public class Output_File_Manager
 
         Name_Database nd = new Name_Database();
         Prism_End_Members pem = ds.getOutputData().getEndMembers();
-        Prism_End_Members pemGrande = new Prism_End_Members();
-        Prism_End_Members pemChico = new Prism_End_Members();
+        Prism_End_Members pemGrande;
+        Prism_End_Members pemChico;
 
 
 
